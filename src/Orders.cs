@@ -170,7 +170,6 @@ namespace Orders
       ColumnsView(table.FreightColumn, GetIntl(Intl.Freight), 100, ContentAlignment.MiddleLeft, "default");      
       ColumnsView(table.ShipAddressColumn, GetIntl(Intl.Ship_address), 250, ContentAlignment.MiddleLeft, "default");      
       FiltersView(table.EmployeeColumn, GetIntl(Intl.Employee), "", 0, "", "default");   
-      ColumnsView(table.FreightColumn, GetIntl(Intl.Freight), (int)FilterType.Min, ContentAlignment.MiddleLeft, "default");
       FiltersView(table.OrderDateColumn, GetIntl(Intl.Order_date), "", 0, "", "default");   
       FiltersView(table.ShippedDateColumn, GetIntl(Intl.Ship_date), "", 0, "", "default");      
       FiltersView(table.FreightColumn, GetIntl(Intl.Freight), "", FilterType.Min, "", "default");      
