@@ -1,7 +1,8 @@
 // Stands in for the application's shell, which is not part of this project: it loads a module DLL
 // (Orders.dll beside it unless another is named), finds its [EditorClass] class and, as that is marked
 // [ViewGrid], opens the list of its records. With --lookup it opens a LookupGrid instead, as another
-// module would, and prints the key and display value of the row chosen.
+// module would, and prints the key and display value of the row chosen. An error in a window is shown to
+// the user, who goes on working, as the shell does.
 using System;
 using System.IO;
 using System.Linq;
@@ -16,6 +17,7 @@ static class Program
   {
     bool lookup = args.Contains("--lookup");
     string dll = args.FirstOrDefault(a => a != "--lookup") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Orders.dll");
+    Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "Error");
     Type editorClass = Assembly.LoadFrom(dll).GetTypes().First(t => t.IsDefined(typeof(EditorClassAttribute), false));
     if (lookup)
     {
