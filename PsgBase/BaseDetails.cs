@@ -79,8 +79,7 @@ namespace PsgBase
       {
         var cmd = new NpgsqlCommand("DELETE FROM " + gridDetails.PsgServerTableName + " WHERE " + gridDetails.PsgFieldKey + " = @k");
         cmd.Parameters.Add(Db.Param("k", e.Row[gridDetails.PsgFieldKey], "C"));
-        var commands = new List<NpgsqlCommand> { cmd };
-        psgMultiCommand(ref commands);
+        Send(cmd);
       };
       tableDServer.Rows.Add(tableDServer.NewRow());
     }
@@ -163,11 +162,14 @@ namespace PsgBase
       cmd.Parameters.Add(Db.Param("v", value, fieldType));
       cmd.Parameters.Add(Db.Param("k", valueKey, "C"));
       if (!queue)
-      {
-        var commands = new List<NpgsqlCommand> { cmd };
-        psgMultiCommand(ref commands);
-      }
+        Send(cmd);
       return cmd;
+    }
+
+    private void Send(NpgsqlCommand cmd)
+    {
+      var commands = new List<NpgsqlCommand> { cmd };
+      psgMultiCommand(ref commands);
     }
 
     /// <summary>Sends the commands in one transaction, then empties the list.</summary>

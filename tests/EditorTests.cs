@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -142,7 +143,8 @@ namespace Tests
       {
         editor.psgCommands.Add(editor.psgUpdate("orderdetails", "7", "detailid", "9", "quantity", "N", true));
         editor.psgCommands.Add(editor.psgUpdate("orderdetails", "7", "detailid", "99", "productid", "C", true));
-        Assert.Throws<PostgresException>(() => editor.psgMultiCommand(ref editor.psgCommands));
+        List<NpgsqlCommand> commands = editor.psgCommands;
+        Assert.Throws<PostgresException>(() => editor.psgMultiCommand(ref commands));
         Assert.Empty(editor.psgCommands);
         Assert.Equal(20, Scalar("SELECT quantity FROM orderdetails WHERE detailid = 7"));
       }
