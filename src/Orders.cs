@@ -169,12 +169,12 @@ namespace Orders
       ColumnsView(table.ShippedDateColumn, GetIntl(Intl.Ship_date), 100, ContentAlignment.MiddleLeft, "default");      
       ColumnsView(table.FreightColumn, GetIntl(Intl.Freight), 100, ContentAlignment.MiddleLeft, "default");      
       ColumnsView(table.ShipAddressColumn, GetIntl(Intl.Ship_address), 250, ContentAlignment.MiddleLeft, "default");      
-      FiltersView(table.EmployeeColumn, GetIntl(Intl.Employee), "", 0, "", "default");   
-      FiltersView(table.OrderDateColumn, GetIntl(Intl.Order_date), "", 0, "", "default");   
-      FiltersView(table.ShippedDateColumn, GetIntl(Intl.Ship_date), "", 0, "", "default");      
+      FiltersView(table.EmployeeColumn, GetIntl(Intl.Employee), "", FilterType.None, "", "default");   
+      FiltersView(table.OrderDateColumn, GetIntl(Intl.Order_date), "", FilterType.None, "", "default");   
+      FiltersView(table.ShippedDateColumn, GetIntl(Intl.Ship_date), "", FilterType.None, "", "default");      
       FiltersView(table.FreightColumn, GetIntl(Intl.Freight), "", FilterType.Min, "", "default");      
       FiltersView(table.FreightColumn, GetIntl(Intl.Freight), "", FilterType.Max, "", "default");      
-      FiltersView(table.ShipAddressColumn, GetIntl(Intl.Ship_address), "", 0, "", "default");   
+      FiltersView(table.ShipAddressColumn, GetIntl(Intl.Ship_address), "", FilterType.None, "", "default");   
       
     }
 
