@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-  /// <summary>The Orders editor, as a double click on a row of the list opens it (jobs 3 to 6).</summary>
+  /// <summary>The Orders editor, as a double click on a row of the list opens it.</summary>
   public class EditorTests : DbTest, IDisposable
   {
     private readonly ViewGrid list;

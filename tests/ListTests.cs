@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-  /// <summary>The list of orders, as host/ opens it (jobs 1, 2 and 7).</summary>
+  /// <summary>The list of orders, as host/ opens it.</summary>
   public class ListTests : DbTest
   {
     private static T Show<T>(T list) where T : ViewGrid
