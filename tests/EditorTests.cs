@@ -24,9 +24,14 @@ namespace Tests
       list.Dispose();
     }
 
+    private DataRowView Row(int orderid)
+    {
+      return list.view.Cast<DataRowView>().Single(r => (int)r["orderid"] == orderid);
+    }
+
     private BaseDetails Open(int orderid)
     {
-      BaseDetails editor = list.Open(list.view.Cast<DataRowView>().Single(r => (int)r["orderid"] == orderid));
+      BaseDetails editor = list.Open(Row(orderid));
       editor.Show();
       return editor;
     }
@@ -73,7 +78,7 @@ namespace Tests
       Assert.Equal("Paris|12.50|3|2024-05-02",
         Scalar("SELECT concat_ws('|', shipcity, freight, employeeid, requiredate) FROM orders WHERE orderid = 5"));
       list.Reload();
-      Assert.Equal("Leverling", list.view.Cast<DataRowView>().Single(r => (int)r["orderid"] == 5)["employee"]);
+      Assert.Equal("Leverling", Row(5)["employee"]);
       using (BaseDetails editor = Open(5))
         Assert.Equal("Leverling", Field<psgComboBoxEdit>(editor, "cbEmployee").Text);
     }
